@@ -11,15 +11,15 @@ namespace Ixverio.phpBuch.Programm2
    {
       LesenSchueler0 lese = new LesenSchueler0();
 
-      AusgebenP02 sc=new AusgebenP02();
+      AusgebenP02 ausgabe=new AusgebenP02();
       
       if(lese.Oeffnen(datei)==false) return;
       for (bool ok=lese.Lesen();!lese.Eof;ok=lese.Lesen()) 
       {
         if( ok==true)
         {
-    			sc.SchuelerProp = lese.SchuelerProp;
-	    		sc.SchreibenZeile();
+    			ausgabe.SchuelerProp = lese.SchuelerProp;
+	    		ausgabe.SchreibenZeile();
         }
         else
         {

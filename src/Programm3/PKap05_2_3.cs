@@ -10,22 +10,22 @@ namespace Ixverio.phpBuch.Programm3
         * @Start:      Einstiegsmethode                                  *
         *****************************************************************/
         public void Start(string datei)   {
-		LesenSchueler1 einSchueler_LS1 = new LesenSchueler1();
-		AusgebenP03 einSchueler_AP03 = new AusgebenP03();
+		LesenSchueler1 lesenKlasse = new LesenSchueler1();
+		AusgebenP03 ausgebenKlasse = new AusgebenP03();
 		// Alle Daten der Schueler zeilenweise lesen und ausgeben
-		if (einSchueler_LS1.Oeffnen(datei) == false) return;
-		bool gelesen = einSchueler_LS1.Lesen();
-		while (!einSchueler_LS1.Eof) {
+		if (lesenKlasse.Oeffnen(datei) == false) return;
+		bool gelesen = lesenKlasse.Lesen();
+		while (!lesenKlasse.Eof) {
 		    if (gelesen){ 
-		        einSchueler_AP03.SchuelerProp = einSchueler_LS1.SchuelerProp;
-		        einSchueler_AP03.SchreibenZeile();
+		        ausgebenKlasse.SchuelerProp = lesenKlasse.SchuelerProp;
+		        ausgebenKlasse.SchreibenZeile();
 		    }
 		    else   {
 			    Console.WriteLine("Falsche Daten!");
 		    }
-		    gelesen = einSchueler_LS1.Lesen();
+		    gelesen = lesenKlasse.Lesen();
 		}
-		einSchueler_LS1.Schliessen();
+		lesenKlasse.Schliessen();
 		Console.ReadLine();
 	    }  // Start
       #endregion Methoden
