@@ -139,7 +139,6 @@ namespace Ixverio.phpBuch.DaoKlassen
     
     private void aufbereitenDaten()
     {
-      String less = "";
       fn = schueler.Fn;
       vn = schueler.Vn;
       if( schueler.G == VG)
@@ -148,7 +147,7 @@ namespace Ixverio.phpBuch.DaoKlassen
       }
       else
       {
-        gd = less.PadRight(schueler.Gd.Length);
+        gd = "".PadRight(schueler.Gd.Length);
       }
 
     }   
